@@ -2472,6 +2472,11 @@ namespace FL593
 			}
 		}
 
+		private void btnSync_Click(object sender, System.EventArgs e)
+		{
+			UpdateConfigTabData();
+		}
+
 		private void tabCtl_Selected(object sender, System.Windows.Forms.TabControlEventArgs e)
 		{
 			UpdateConfigTabData();
