@@ -1818,6 +1818,7 @@ namespace FL593
 					{
 						VSet2Entry.Text = "0";
 						VSet2.Value = 0;
+						vset2 = 0;
 						CRPacket.OpCode = 17;
 						CRPacket.Channel = 2;
 						CRPacket.Data = "0.0000";
@@ -1923,6 +1924,7 @@ namespace FL593
 			else
 			{
 				VSet1.Value = 0;
+				vset1 = 0;
 				VSet1Entry.Text = "0.0";
 				CRPacket.OpCode = 19;
 				mode1State = !mode1State;
@@ -1965,6 +1967,7 @@ namespace FL593
 			else
 			{
 				VSet2.Value = 0;
+				vset2 = 0;
 				VSet2Entry.Text = "0.0";
 				CRPacket.OpCode = 19;
 				mode2State = !mode2State;
