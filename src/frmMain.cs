@@ -2458,6 +2458,9 @@ namespace FL593
 					// With no open device the fields go back to neutral placeholders so stale
 					// values from a previous unit are not shown.
 					btnReset.Enabled		= false;
+					ModelText.Text			= "";
+					VersionText.Text		= "";
+					SerialText.Text			= "";
 					DeviceNametextBox.Text	= "";
 					DefaultDual.Checked		= true;
 					DefaultDisable.Checked	= true;

@@ -39,9 +39,14 @@ namespace FL593.Tests
 			using (frmMain form = Start())
 			{
 				Open(form, Unit2);
+				TabControl tabs = Find<TabControl>(form, "tabCtl");
+				tabs.SelectedIndex = 1;
+				Assert.Equal("593-1002", Text(form, "SerialText"));
+				tabs.SelectedIndex = 0;
 				Click(form, "Connect");
-				Find<TabControl>(form, "tabCtl").SelectedIndex = 1;
+				tabs.SelectedIndex = 1;
 
+				Assert.Equal(new[] { "", "", "" }, new[] { Text(form, "ModelText"), Text(form, "VersionText"), Text(form, "SerialText") });
 				Assert.Equal(new[] { "", "0", "1.000", "" }, new[] { Text(form, "DeviceNametextBox"), Text(form, "Limit1Default"), Text(form, "RPD1textBox"), Text(form, "Designator1") });
 				Assert.True(Find<RadioButton>(form, "DefaultDual").Checked);
 				Assert.True(Find<RadioButton>(form, "DefCC2").Checked);
