@@ -1442,7 +1442,9 @@ namespace FL593
 
 		private void SetLim1_Click(object sender, System.EventArgs e)
 		{
-			double vin = Convert.ToDouble(Limit1.Text)/1000.0;
+			double vin;
+			if (!Double.TryParse(Limit1.Text,out vin)) return;
+			vin = vin/1000.0;
 			lim1 = vin;
 			if (trackingState)	lim1 = vin < 0.5?vin:0.5;
 			else lim1 = vin < 0.25?vin:0.25;
@@ -1498,7 +1500,9 @@ namespace FL593
 
 		private void SetLim2_Click(object sender, System.EventArgs e)
 		{
-			double vin = Convert.ToDouble(Limit2.Text)/1000.0;
+			double vin;
+			if (!Double.TryParse(Limit2.Text,out vin)) return;
+			vin = vin/1000.0;
 			lim2 = vin;
 			// Channel 2 is only shown in dual tracking, so its limit is always capped at the
 			// dual-mode 0.25 A.
@@ -1717,14 +1721,16 @@ namespace FL593
 		{
 			// Entry is in mA (or the constant-power unit) and stored divided by 1000; the entry
 			// box echoes the unclamped value even if the clamp below lowers vset1.
-			double vin = Convert.ToDouble(VSet1Entry.Text)/1000.0; 
+			double vin;
+			if (!Double.TryParse(VSet1Entry.Text,out vin)) return;
+			vin = vin/1000.0;
 			vset1 = vin;
 			VSet1Entry.Text = String.Format("{0:N1}",vin*1000);
 			if (mode1State)
 			{
 				// In constant-power mode the slider position is setpoint * 2000 * RPD1, the
-				// inverse of the scroll handler's conversion.
-				VSet1.Value = (int) (vset1*2000*RPD1);
+				// inverse of the scroll handler's conversion, held at the slider's top.
+				VSet1.Value = Math.Min((int) (vset1*2000*RPD1),VSet1.Maximum);
 			}
 			else
 			{
@@ -1752,12 +1758,14 @@ namespace FL593
 
 		private void Set2_Click(object sender, System.EventArgs e)
 		{
-			double vin = Convert.ToDouble(VSet2Entry.Text)/1000.0; 
+			double vin;
+			if (!Double.TryParse(VSet2Entry.Text,out vin)) return;
+			vin = vin/1000.0;
 			vset2 = vin;
 			VSet2Entry.Text = String.Format("{0:N1}",vin*1000);
 			if (mode2State)
 			{
-				VSet2.Value = (int) (vset2*2000*RPD2);
+				VSet2.Value = Math.Min((int) (vset2*2000*RPD2),VSet2.Maximum);
 			}
 			else
 			{
@@ -1848,7 +1856,7 @@ namespace FL593
 					TrackText.Text = "Dual";
 					if (!mode1State) VS1Hi.Text = "250";
 					// Returning to dual brings the limit back under the 0.25 A dual cap; lim1 is
-					// not sent to the device here.
+					// sent to the device once dual tracking is set.
 					if (lim1 > 0.25) lim1 = 0.25;
 					Limit1.Text = String.Format("{0:N1}",lim1*1000);
 					VSet1Entry.Text = "0";
@@ -1875,6 +1883,13 @@ namespace FL593
 						{
 							Channel2Group.Enabled = true;
 							Channel2Group.Visible = true;
+							CRPacket.OpCode = 18;
+							CRPacket.Data = String.Format("{0:F4}",lim1);
+							status = FLObject.Query(CRPacket);
+							if(!status)
+							{
+								BailOut();
+							}
 						}
 					}
 				}
@@ -2333,11 +2348,13 @@ namespace FL593
 			CRPacket	= new Packet();
 
 			// Show chooser and bail if not OK
-			Chooser frmChooser = new Chooser();
-			if (frmChooser.ShowDialog() != DialogResult.OK) return false;		
+			using (Chooser frmChooser = new Chooser())
+			{
+				if (frmChooser.ShowDialog() != DialogResult.OK) return false;		
 
-			// OK to continue
-			FLObject.Open(frmChooser.DevicePath);
+				// OK to continue
+				FLObject.Open(frmChooser.DevicePath);
+			}
 
 			return true;	
 		}

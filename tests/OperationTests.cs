@@ -54,6 +54,7 @@ namespace FL593.Tests
 				Assert.Equal("Dual", Text(form, "TrackText"));
 				Assert.True(Find<GroupBox>(form, "Channel2Group").Visible);
 				Assert.Equal("250.0", Text(form, "Limit1"));
+				Assert.Equal("0.2500", Query(Unit1, 18, 1));
 				Assert.Equal("250", Text(form, "VS1Hi"));
 				Assert.Equal("00000000", Query(Unit1, 20, 1));
 
@@ -106,6 +107,11 @@ namespace FL593.Tests
 				Type(form, "VSet2Entry", "100");
 				Click(form, "Set2");
 				Assert.Equal("0.0550", Query(Unit1, 17, 2));
+
+				// An entry that is not a number is not taken.
+				Type(form, "VSet2Entry", "abc");
+				Click(form, "Set2");
+				Assert.Equal("0.0550", Query(Unit1, 17, 2));
 			}
 		}
 
@@ -132,6 +138,10 @@ namespace FL593.Tests
 				Click(form, "SetLim2");
 				Assert.Equal("250.0", Text(form, "Limit2"));
 				Assert.Equal("0.2500", Query(Unit1, 18, 2));
+
+				Type(form, "Limit2", "");
+				Click(form, "SetLim2");
+				Assert.Equal("0.2500", Query(Unit1, 18, 2));
 			}
 		}
 
@@ -153,6 +163,12 @@ namespace FL593.Tests
 				Drag(form, "VSet1", 1000);
 				Assert.Equal("500.0", Text(form, "VSet1Entry"));
 				Assert.Equal("0.5000", Query(Unit1, 17, 1));
+
+				// An entry above the scale's top puts the slider at its top.
+				Type(form, "VSet1Entry", "2000");
+				Click(form, "Set1");
+				Assert.Equal(2000, Find<TrackBar>(form, "VSet1").Value);
+				Assert.Equal("2.0000", Query(Unit1, 17, 1));
 
 				Click(form, "Mode1");
 				Assert.Equal("Constant Current", Text(form, "CCCP1label"));
