@@ -1475,8 +1475,7 @@ namespace FL593
 			CRPacket.Channel = 1;
 			// Values go to the device in amps with four decimals, e.g. 0.125 A is sent as
 			// "0.1250".
-			string data = String.Format("{0:F4}",lim1);
-			CRPacket.Data = data;
+			CRPacket.Data = String.Format("{0:F4}",lim1);
 			status = FLObject.Query(CRPacket);
 			if(!status)
 			{
@@ -1488,8 +1487,7 @@ namespace FL593
 				// it is skipped if the limit command failed, since BailOut has already closed the
 				// device.
 				CRPacket.OpCode = 17;
-				data = String.Format("{0:F4}",vset1);
-				CRPacket.Data = data;
+				CRPacket.Data = String.Format("{0:F4}",vset1);
 				status = FLObject.Query(CRPacket);
 				if(!status)
 				{
@@ -1519,8 +1517,7 @@ namespace FL593
 			CRPacket.OpType = Packet.OpTypeEnum.Command;
 			CRPacket.OpCode = 18;
 			CRPacket.Channel = 2;
-			string data = String.Format("{0:F4}",lim2);
-			CRPacket.Data = data;
+			CRPacket.Data = String.Format("{0:F4}",lim2);
 			status = FLObject.Query(CRPacket);
 			if(!status)
 			{
@@ -1529,8 +1526,7 @@ namespace FL593
 			else
 			{
 				CRPacket.OpCode = 17;
-				data = String.Format("{0:F4}",vset2);
-				CRPacket.Data = data;
+				CRPacket.Data = String.Format("{0:F4}",vset2);
 				status = FLObject.Query(CRPacket);
 				if(!status)
 				{
@@ -1572,13 +1568,11 @@ namespace FL593
 				vset1 = VSet1.Value/(RPD1*2000.0);
 			}
 
-			string vout = String.Format("{0:N1}",vset1*1000);
-			VSet1Entry.Text = vout;
-			string data = String.Format("{0:F4}",vset1);
+			VSet1Entry.Text = String.Format("{0:N1}",vset1*1000);
 			CRPacket.OpType = Packet.OpTypeEnum.Command;
 			CRPacket.OpCode = 17;
 			CRPacket.Channel = 1;
-			CRPacket.Data = data;
+			CRPacket.Data = String.Format("{0:F4}",vset1);
 			status = FLObject.Query(CRPacket);
 			if(!status)
 			{
@@ -1598,13 +1592,11 @@ namespace FL593
 			{
 				vset2 = VSet2.Value/(RPD2*2000.0);
 			}
-			string vout = String.Format("{0:N1}",vset2*1000);
-			VSet2Entry.Text = vout;			
-			string data = String.Format("{0:F4}",vset2);
+			VSet2Entry.Text = String.Format("{0:N1}",vset2*1000);
 			CRPacket.OpType = Packet.OpTypeEnum.Command;
 			CRPacket.OpCode = 17;
 			CRPacket.Channel = 2;
-			CRPacket.Data = data;
+			CRPacket.Data = String.Format("{0:F4}",vset2);
 			status = FLObject.Query(CRPacket);
 			if(!status)
 			{
@@ -1747,8 +1739,7 @@ namespace FL593
 			CRPacket.OpType = Packet.OpTypeEnum.Command;
 			CRPacket.OpCode = 17;
 			CRPacket.Channel = 1;
-			string data = String.Format("{0:F4}",vset1);
-			CRPacket.Data = data;
+			CRPacket.Data = String.Format("{0:F4}",vset1);
 			status = FLObject.Query(CRPacket);
 			if(!status)
 			{
@@ -1775,8 +1766,7 @@ namespace FL593
 			CRPacket.OpType = Packet.OpTypeEnum.Command;
 			CRPacket.OpCode = 17;
 			CRPacket.Channel = 2;
-			string data = String.Format("{0:F4}",vset2);
-			CRPacket.Data = data;
+			CRPacket.Data = String.Format("{0:F4}",vset2);
 			status = FLObject.Query(CRPacket);
 			if(!status)
 			{
