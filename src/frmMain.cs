@@ -2194,11 +2194,11 @@ namespace FL593
 												// since TryParse sets its output on failure.
 												if (Double.TryParse(CRPacket.Data,out vset1))
 												{
-													if (mode1State)	intval = ((int)(vset1*2000.0*RPD1));
+													if (mode1State)	intval = (int)(vset1*2000.0*RPD1);
 													else
 													{
-														if(trackingState) intval = ((int)(vset1*4000.0));
-														else intval = ((int)(vset1*8000.0));
+														if(trackingState) intval = (int)(vset1*4000.0);
+														else intval = (int)(vset1*8000.0);
 													}
 													// The slider position is capped at its maximum
 													// because a setpoint from the device may exceed what
@@ -2220,8 +2220,8 @@ namespace FL593
 												else
 												{
 													vset2 = Convert.ToDouble(CRPacket.Data);
-													if (mode2State)intval = ((int)(RPD2*(vset2*2000.0)));
-													else intval = ((int)(vset2*8000.0));
+													if (mode2State)intval = (int)(RPD2*(vset2*2000.0));
+													else intval = (int)(vset2*8000.0);
 													if(intval > VSet2.Maximum) val2 = VSet2.Maximum;
 													else val2 = intval;
 													VSet2.Value = val2;
@@ -2440,7 +2440,7 @@ namespace FL593
 						// Channel limits and setpoints are held in amps and shown in mA.
 						Limit1Default.Text	= (chnl.Limit*1000).ToString();
 						VSet1textBox.Text	= (chnl.Setpoint*1000).ToString();
-						RPD1textBox.Text	= (chnl.RPD).ToString();
+						RPD1textBox.Text	= chnl.RPD.ToString();
 						if (chnl.Feedback == FLChannel.FeedbackModeEnum.ConstCurrent) DefCC1.Checked = true;
 						else DefCP1.Checked = true;
 						Designator1.Text	= chnl.Description;
@@ -2449,7 +2449,7 @@ namespace FL593
 						chnl = data.Channels[1];
 						Limit2Default.Text	= (chnl.Limit*1000).ToString();
 						VSet2textBox.Text	= (chnl.Setpoint*1000).ToString();
-						RPD2textBox.Text	= (chnl.RPD).ToString();
+						RPD2textBox.Text	= chnl.RPD.ToString();
 						if (chnl.Feedback == FLChannel.FeedbackModeEnum.ConstCurrent) DefCC2.Checked = true;
 						else DefCP2.Checked = true;
 						Designator2.Text	= chnl.Description;
